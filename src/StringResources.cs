@@ -14,4 +14,12 @@ internal static class StringResources
     /// Decoded strings cached by integer id; 77 is only the starting capacity.
     /// </summary>
     static readonly Dictionary<int, string> hashtable = new Dictionary<int, string>(77);
+
+    /// <summary>
+    /// Stand-in: the stored strings are not decoded here, so every id gives an empty string.
+    /// </summary>
+    public static string GetString(int id)
+    {
+        return string.Empty;
+    }
 }
