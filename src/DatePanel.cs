@@ -5,8 +5,8 @@ public sealed partial class DatePanel : UserControl
 {
     #region  Designer generated code
 
-    private DateTime nTimer;
-    private DateTime nstartupTime;
+    private DateTime countedTime;
+    private DateTime startupTime;
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.TextBox hoursTextbox;
     private System.Windows.Forms.Label label1;
@@ -60,11 +60,11 @@ public sealed partial class DatePanel : UserControl
         //This call is required by the Windows.Forms Designer.
         InitializeComponent();
         // Both values start at midnight of today, so the shown time begins at zero.
-        nstartupTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0);
-        nTimer = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0);
+        startupTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0);
+        countedTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0);
         // The format string is looked up in StringResources by its integer id, so the displayed
         // layout depends on that stored entry.
-        timeLabel.Text = nTimer.ToString(StringResources.GetString(1259423217));
+        timeLabel.Text = countedTime.ToString(StringResources.GetString(1259423217));
     }
 
     /// <summary>
@@ -89,24 +89,24 @@ public sealed partial class DatePanel : UserControl
     {
         if (!paused)
         {
-            nTimer = nTimer.AddSeconds(1);
+            countedTime = countedTime.AddSeconds(1);
         }
-        timeLabel.Text = nTimer.ToString(StringResources.GetString(1259423217));
+        timeLabel.Text = countedTime.ToString(StringResources.GetString(1259423217));
         double hours;
         if (!double.TryParse(hoursTextbox.Text, out hours))
         {
             remainingTimeLabel.Text = string.Empty;
             return !paused;
         }
-        TimeSpan remaining = nstartupTime.AddHours(hours) - nTimer;
+        TimeSpan remaining = startupTime.AddHours(hours) - countedTime;
         remainingTimeLabel.Text = remaining.ToString();
         return !paused && remaining > TimeSpan.Zero;
     }
 
     private void resetButton_Click(object sender, EventArgs e)
     {
-        nTimer = nstartupTime;
-        timeLabel.Text = nTimer.ToString(StringResources.GetString(1259423217));
+        countedTime = startupTime;
+        timeLabel.Text = countedTime.ToString(StringResources.GetString(1259423217));
     }
 
     private void pauseButton_Click(object sender, EventArgs e)
