@@ -8,13 +8,13 @@ public sealed partial class MainForm : Form
 
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.FlowLayoutPanel typePanel;
-    private System.Windows.Forms.ToolStrip menuStrip;
+    private System.Windows.Forms.ToolStrip toolStrip;
     private System.Windows.Forms.ToolStripButton lockStripButton;
     private System.Windows.Forms.ToolStripSeparator lockSeparator;
     private System.Windows.Forms.ToolStripButton aboutStripButton;
     private System.Windows.Forms.Timer preventSleepTimer;
     private System.Windows.Forms.ToolStripButton closeStripButton;
-    private System.Windows.Forms.ToolStripSeparator spliterMenuStrip;
+    private System.Windows.Forms.ToolStripSeparator aboutSeparator;
     private Panel mainPanel;
 
     /// <summary>
@@ -51,10 +51,10 @@ public sealed partial class MainForm : Form
         this.lockStripButton = new ToolStripButton("Lock", null, this.lockStripButton_Click);
         this.lockSeparator = new ToolStripSeparator();
         this.aboutStripButton = new ToolStripButton("About", null, this.aboutStripButton_Click);
-        this.spliterMenuStrip = new ToolStripSeparator();
+        this.aboutSeparator = new ToolStripSeparator();
         this.closeStripButton = new ToolStripButton("Close", null, this.closeStripButton_Click);
-        this.menuStrip = new ToolStrip();
-        this.menuStrip.Items.AddRange(new ToolStripItem[] { this.lockStripButton, this.lockSeparator, this.aboutStripButton, this.spliterMenuStrip, this.closeStripButton });
+        this.toolStrip = new ToolStrip();
+        this.toolStrip.Items.AddRange(new ToolStripItem[] { this.lockStripButton, this.lockSeparator, this.aboutStripButton, this.aboutSeparator, this.closeStripButton });
         this.typePanel = new FlowLayoutPanel();
         this.typePanel.Dock = DockStyle.Fill;
         this.typePanel.Controls.Add(new DatePanel());
@@ -67,7 +67,7 @@ public sealed partial class MainForm : Form
         this.preventSleepTimer.Enabled = true;
         this.ClientSize = new System.Drawing.Size(220, 145);
         this.Controls.Add(this.mainPanel);
-        this.Controls.Add(this.menuStrip);
+        this.Controls.Add(this.toolStrip);
     }
 
     #endregion

@@ -16,7 +16,7 @@ public class Tests
         using (var form = new MainForm())
         {
             Assert.Equal(new[] { "Lock", "", "About", "", "Close" },
-                Field<ToolStrip>(form, "menuStrip").Items.Cast<ToolStripItem>().Select(i => i.Text));
+                Field<ToolStrip>(form, "toolStrip").Items.Cast<ToolStripItem>().Select(i => i.Text));
             Assert.IsType<DatePanel>(Assert.Single(Field<FlowLayoutPanel>(form, "typePanel").Controls.Cast<Control>()));
         }
     }
