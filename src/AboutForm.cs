@@ -110,8 +110,8 @@ internal sealed partial class AboutForm : System.Windows.Forms.Form
     /// </summary>
     protected override void Dispose(bool disposing)
     {
-        if ((disposing)) {
-            if ((components != null)) {
+        if (disposing) {
+            if (components != null) {
                 components.Dispose();
             }
         }

@@ -72,8 +72,8 @@ public sealed partial class DatePanel : UserControl
     /// </summary>
     protected override void Dispose(bool disposing)
     {
-        if ((disposing)) {
-            if ((components != null)) {
+        if (disposing) {
+            if (components != null) {
                 components.Dispose();
             }
         }
